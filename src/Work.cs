@@ -5,12 +5,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
-using PEPlugin.Pmd;
-using PEPlugin.Vmd;
-using PEPlugin.Sph;
-using PEPlugin.Pmx;
-using Microsoft.WindowsAPICodePack.Shell;
-using Microsoft.WindowsAPICodePack.Shell.PropertySystem;
 
 namespace ClassLibrary1
 {
@@ -64,6 +58,7 @@ namespace ClassLibrary1
             // For example, a profile at C:\Users\x gives C:\Users\x\AppData\Local\PmxEditor_Super
             // Window.
             p = p + "\\AppData\\Local\\" + "PmxEditor_Super Window";
+            System.IO.Directory.CreateDirectory(p);
             if (System.IO.File.Exists(p + "\\workspace.ini"))
             {
                 //保存されたフォルダをtreeViewに
@@ -564,6 +559,8 @@ namespace ClassLibrary1
             // 
             // contextMenuStrip1
             // 
+            // Set before the item is added: Mono registers a shortcut only then.
+            this.削除ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Delete;
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.新しいフォルダを選択ToolStripMenuItem,
             this.削除ToolStripMenuItem});
@@ -580,7 +577,6 @@ namespace ClassLibrary1
             // 削除ToolStripMenuItem
             // 
             this.削除ToolStripMenuItem.Name = "削除ToolStripMenuItem";
-            this.削除ToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Delete;
             this.削除ToolStripMenuItem.Size = new System.Drawing.Size(168, 22);
             this.削除ToolStripMenuItem.Text = "削除";
             this.削除ToolStripMenuItem.Click += new System.EventHandler(this.削除ToolStripMenuItem_Click);
