@@ -216,29 +216,22 @@ namespace Tests
         }
 
         [Fact]
-        public void DeleteRemovesTheSelectedRootAndSavesTheRest()
+        public void DeleteOrTheDeleteKeyRemovesTheSelectedRootAndSavesTheRest()
         {
-            string a = Folder("a"), b = Folder("b");
-            Save(a + "\r\n" + b + "\r\n");
+            string a = Folder("a"), b = Folder("b"), c = Folder("c");
+            Save(a + "\r\n" + b + "\r\n" + c + "\r\n");
             TreeView tree = Open();
             tree.SelectedNode = tree.Nodes[0];
             Click(tree, "削除");
-            Assert.Equal(new[] { b + " 1" }, Texts(tree.Nodes));
-            Assert.Equal(b + "\r\n", File.ReadAllText(Ini));
-        }
+            Assert.Equal(new[] { b + " 1", c + " 1" }, Texts(tree.Nodes));
+            Assert.Equal(b + "\r\n" + c + "\r\n", File.ReadAllText(Ini));
 
-        [Fact]
-        public void TheDeleteKeyRemovesTheSelectedRoot()
-        {
-            string a = Folder("a"), b = Folder("b");
-            Save(a + "\r\n" + b + "\r\n");
-            TreeView tree = Open();
             tree.SelectedNode = tree.Nodes[1];
             // The message loop hands a key down to the focused control this way.
             Message key = Message.Create(tree.Handle, 0x100, (IntPtr)Keys.Delete, IntPtr.Zero);
             tree.PreProcessMessage(ref key);
-            Assert.Equal(new[] { a + " 1" }, Texts(tree.Nodes));
-            Assert.Equal(a + "\r\n", File.ReadAllText(Ini));
+            Assert.Equal(new[] { b + " 1" }, Texts(tree.Nodes));
+            Assert.Equal(b + "\r\n", File.ReadAllText(Ini));
         }
 
         [Fact]
