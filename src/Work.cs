@@ -85,9 +85,16 @@ namespace ClassLibrary1
                         listBox1.Items.Add(line);
                     }
                 }
-                foreach (string sub in Directory.GetDirectories(folderpath))
+                // A missing last root, or a file of blank lines (folderpath ""), is no error.
+                try
                 {
-                    node2.Nodes.Add(Path.GetFileName(sub));
+                    foreach (string sub in Directory.GetDirectories(folderpath))
+                    {
+                        node2.Nodes.Add(Path.GetFileName(sub));
+                    }
+                }
+                catch (Exception)
+                {
                 }
 
             }
@@ -233,9 +240,16 @@ namespace ClassLibrary1
                 }
 
                 // ツリービュー上のフォルダを展開する
-                foreach (string sub in System.IO.Directory.GetDirectories(folderName))
+                // A missing C:\ is no error either.
+                try
                 {
-                    node.Nodes.Add(System.IO.Path.GetFileName(sub));
+                    foreach (string sub in System.IO.Directory.GetDirectories(folderName))
+                    {
+                        node.Nodes.Add(System.IO.Path.GetFileName(sub));
+                    }
+                }
+                catch (Exception)
+                {
                 }
                 #endregion
             }
@@ -387,17 +401,16 @@ namespace ClassLibrary1
                     data1 = "";
                     for (int i = 0; i < listBox1.Items.Count; i++)
                     {
-                        // Selecting index i makes listBox1.Text return that item. Each pass
-                        // overwrites the file with the items gathered so far, so after the last
-                        // pass it holds every root.
+                        // Selecting index i makes listBox1.Text return that item.
                         listBox1.SelectedIndex = i;
                         data1 = data1 + (listBox1.Text) + "\r\n";
-                        System.IO.StreamWriter sw = new
-                        System.IO.StreamWriter(p + "\\workspace.ini", false, System.Text.Encoding.GetEncoding("UTF-8"));
-                        sw.Write(data1);
-                        //閉じる
-                        sw.Close();
                     }
+                    // Written after the loop, so that deleting the last root leaves an empty file.
+                    System.IO.StreamWriter sw = new
+                    System.IO.StreamWriter(p + "\\workspace.ini", false, System.Text.Encoding.GetEncoding("UTF-8"));
+                    sw.Write(data1);
+                    //閉じる
+                    sw.Close();
                 }
             }
             catch

@@ -104,14 +104,17 @@ namespace Tests
             Directory.CreateDirectory("A:\\");
             Directory.CreateDirectory("E:\\");
             Assert.Equal(new[] { "C:\\ 1", "E:\\ 1", "A:\\ 1" }, Texts(Open().Nodes));
+            // A folder with no drive at all: C:\ is listed still.
+            Environment.CurrentDirectory = Folder("none");
+            Assert.Equal(new[] { "C:\\ 1" }, Texts(Open().Nodes));
         }
 
         [Fact]
         public void RestoreTakesTheSavedRootsInFileOrderSkippingBlankLines()
         {
-            string a = Folder("a"), b = Folder("bä");
-            Save(b + "\r\n\r\n" + a + "\r\n");
-            Assert.Equal(new[] { b + " 1", a + " 1" }, Texts(Open().Nodes));
+            string a = Folder("a"), b = Folder("bä"), gone = Path.Combine(dir, "gone");
+            Save(b + "\r\n\r\n" + a + "\r\n" + gone + "\r\n");
+            Assert.Equal(new[] { b + " 1", a + " 1", gone + " 1" }, Texts(Open().Nodes));
         }
 
         [Fact]
@@ -232,6 +235,11 @@ namespace Tests
             tree.PreProcessMessage(ref key);
             Assert.Equal(new[] { b + " 1" }, Texts(tree.Nodes));
             Assert.Equal(b + "\r\n", File.ReadAllText(Ini));
+
+            tree.SelectedNode = tree.Nodes[0];
+            Click(tree, "削除");
+            Assert.Equal("", File.ReadAllText(Ini));
+            Assert.Empty(Open().Nodes);
         }
 
         [Fact]
