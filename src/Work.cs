@@ -515,7 +515,7 @@ namespace ClassLibrary1
         }
 
 
-        private void Form2_FormClosing(object sender, FormClosedEventArgs e)
+        private void Form2_FormClosed(object sender, FormClosedEventArgs e)
         {
 
         }
@@ -649,7 +649,7 @@ namespace ClassLibrary1
             this.Name = "Work";
             this.Text = "Form2";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form2_FormClosing);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form2_FormClosing);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form2_FormClosed);
             this.Load += new System.EventHandler(this.Form2_Load);
             this.contextMenuStrip1.ResumeLayout(false);
             this.ResumeLayout(false);
