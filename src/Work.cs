@@ -43,7 +43,7 @@ namespace ClassLibrary1
         /// <summary>
         /// Starts as the user profile folder. Load turns it into the settings folder.
         /// </summary>
-        String p = Environment.GetFolderPath(
+        String settingsFolder = Environment.GetFolderPath(
     Environment
         .SpecialFolder.UserProfile);
         private System.ComponentModel.IContainer components = null;
@@ -57,12 +57,12 @@ namespace ClassLibrary1
         {
             // For example, a profile at C:\Users\x gives C:\Users\x\AppData\Local\PmxEditor_Super
             // Window.
-            p = p + "\\AppData\\Local\\" + "PmxEditor_Super Window";
-            System.IO.Directory.CreateDirectory(p);
-            if (System.IO.File.Exists(p + "\\workspace.ini"))
+            settingsFolder = settingsFolder + "\\AppData\\Local\\" + "PmxEditor_Super Window";
+            System.IO.Directory.CreateDirectory(settingsFolder);
+            if (System.IO.File.Exists(settingsFolder + "\\workspace.ini"))
             {
                 //保存されたフォルダをtreeViewに
-                System.IO.StreamReader sr = new System.IO.StreamReader(p + "\\workspace.ini", System.Text.Encoding.GetEncoding("UTF-8"));
+                System.IO.StreamReader sr = new System.IO.StreamReader(settingsFolder + "\\workspace.ini", System.Text.Encoding.GetEncoding("UTF-8"));
                 richTextBox1.Text = sr.ReadToEnd();
                 sr.Close();
                 string folderpath = "";
@@ -394,10 +394,10 @@ namespace ClassLibrary1
                 {
                     // The index is taken before Remove, because it no longer belongs to the tree
                     // once the node is gone.
-                    Int32 a = treeView1.SelectedNode.Index;
-                    listBox1.SelectedIndex = a;
+                    Int32 index = treeView1.SelectedNode.Index;
+                    listBox1.SelectedIndex = index;
                     treeView1.SelectedNode.Remove();
-                    listBox1.Items.RemoveAt(a);
+                    listBox1.Items.RemoveAt(index);
                     data1 = "";
                     for (int i = 0; i < listBox1.Items.Count; i++)
                     {
@@ -407,7 +407,7 @@ namespace ClassLibrary1
                     }
                     // Written after the loop, so that deleting the last root leaves an empty file.
                     System.IO.StreamWriter sw = new
-                    System.IO.StreamWriter(p + "\\workspace.ini", false, System.Text.Encoding.GetEncoding("UTF-8"));
+                    System.IO.StreamWriter(settingsFolder + "\\workspace.ini", false, System.Text.Encoding.GetEncoding("UTF-8"));
                     sw.Write(data1);
                     //閉じる
                     sw.Close();
@@ -445,7 +445,7 @@ namespace ClassLibrary1
                     listBox1.SelectedIndex = i;
                     data1 = data1 + (listBox1.Text) + "\r\n";
                     System.IO.StreamWriter sw = new
-                    System.IO.StreamWriter(p + "\\workspace.ini", false, System.Text.Encoding.GetEncoding("UTF-8"));
+                    System.IO.StreamWriter(settingsFolder + "\\workspace.ini", false, System.Text.Encoding.GetEncoding("UTF-8"));
                     sw.Write(data1);
                     //閉じる
                     sw.Close();
@@ -507,7 +507,7 @@ namespace ClassLibrary1
                 listBox1.SelectedIndex = i;
                 data = data + (listBox1.Text) + "\r\n";
                 System.IO.StreamWriter sw = new
-                System.IO.StreamWriter(p + "\\workspace.ini", false, System.Text.Encoding.GetEncoding("UTF-8"));
+                System.IO.StreamWriter(settingsFolder + "\\workspace.ini", false, System.Text.Encoding.GetEncoding("UTF-8"));
                 sw.Write(data);
                 //閉じる
                 sw.Close();
