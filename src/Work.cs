@@ -67,7 +67,6 @@ namespace ClassLibrary1
                 sr.Close();
                 string folderpath = "";
                 TreeNode node2 = new TreeNode(folderpath);
-                TreeNode node;
                 string line = "";
                 // A trailing CRLF in the file yields an empty last line, so blank lines are
                 // skipped rather than added as roots.
@@ -81,7 +80,7 @@ namespace ClassLibrary1
                         folderpath = line;
                         // Saved roots are restored in file order, which is the order they were
                         // written on save.
-                        node = treeView1.Nodes.Add("", line, 1, 1);
+                        treeView1.Nodes.Add("", line, 1, 1);
                         listBox1.Items.Add(line);
                     }
                 }
@@ -110,133 +109,133 @@ namespace ClassLibrary1
                 treeView1.Nodes.Clear();
                 string folderName = (data1 ?? "");
                 TreeNode node = new TreeNode(folderName);
-                TreeNode node2 = treeView1.Nodes.Add("", folderName, 1, 1);
+                treeView1.Nodes.Add("", folderName, 1, 1);
                 // Drives are probed D to Z and then A and B, so floppy letters end up last in the
                 // list.
                 if (System.IO.Directory.Exists("D:\\"))
                 {
                     listBox1.Items.Add("D:\\");
-                    node2 = treeView1.Nodes.Add("", "D:\\", 1, 1);
+                    treeView1.Nodes.Add("", "D:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("E:\\"))
                 {
                     listBox1.Items.Add("E:\\");
-                    node2 = treeView1.Nodes.Add("", "E:\\", 1, 1);
+                    treeView1.Nodes.Add("", "E:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("F:\\"))
                 {
                     listBox1.Items.Add("F:\\");
-                    node2 = treeView1.Nodes.Add("", "F:\\", 1, 1);
+                    treeView1.Nodes.Add("", "F:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("G:\\"))
                 {
                     listBox1.Items.Add("G:\\");
-                    node2 = treeView1.Nodes.Add("", "G:\\", 1, 1);
+                    treeView1.Nodes.Add("", "G:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("H:\\"))
                 {
                     listBox1.Items.Add("H:\\");
-                    node2 = treeView1.Nodes.Add("", "H:\\", 1, 1);
+                    treeView1.Nodes.Add("", "H:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("I:\\"))
                 {
                     listBox1.Items.Add("I:\\");
-                    node2 = treeView1.Nodes.Add("", "I:\\", 1, 1);
+                    treeView1.Nodes.Add("", "I:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("J:\\"))
                 {
                     listBox1.Items.Add("J:\\");
-                    node2 = treeView1.Nodes.Add("", "J:\\", 1, 1);
+                    treeView1.Nodes.Add("", "J:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("K:\\"))
                 {
                     listBox1.Items.Add("K:\\");
-                    node2 = treeView1.Nodes.Add("", "K:\\", 1, 1);
+                    treeView1.Nodes.Add("", "K:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("L:\\"))
                 {
                     listBox1.Items.Add("L:\\");
-                    node2 = treeView1.Nodes.Add("", "L:\\", 1, 1);
+                    treeView1.Nodes.Add("", "L:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("M:\\"))
                 {
                     listBox1.Items.Add("M:\\");
-                    node2 = treeView1.Nodes.Add("", "M:\\", 1, 1);
+                    treeView1.Nodes.Add("", "M:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("N:\\"))
                 {
                     listBox1.Items.Add("N:\\");
-                    node2 = treeView1.Nodes.Add("", "N:\\", 1, 1);
+                    treeView1.Nodes.Add("", "N:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("O:\\"))
                 {
                     listBox1.Items.Add("O:\\");
-                    node2 = treeView1.Nodes.Add("", "O:\\", 1, 1);
+                    treeView1.Nodes.Add("", "O:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("P:\\"))
                 {
                     listBox1.Items.Add("P:\\");
-                    node2 = treeView1.Nodes.Add("", "P:\\", 1, 1);
+                    treeView1.Nodes.Add("", "P:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("Q:\\"))
                 {
                     listBox1.Items.Add("Q:\\");
-                    node2 = treeView1.Nodes.Add("", "Q:\\", 1, 1);
+                    treeView1.Nodes.Add("", "Q:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("R:\\"))
                 {
                     listBox1.Items.Add("R:\\");
-                    node2 = treeView1.Nodes.Add("", "R:\\", 1, 1);
+                    treeView1.Nodes.Add("", "R:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("S:\\"))
                 {
                     listBox1.Items.Add("S:\\");
-                    node2 = treeView1.Nodes.Add("", "S:\\", 1, 1);
+                    treeView1.Nodes.Add("", "S:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("T:\\"))
                 {
                     listBox1.Items.Add("T:\\");
-                    node2 = treeView1.Nodes.Add("", "T:\\", 1, 1);
+                    treeView1.Nodes.Add("", "T:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("U:\\"))
                 {
                     listBox1.Items.Add("U:\\");
-                    node2 = treeView1.Nodes.Add("", "U:\\", 1, 1);
+                    treeView1.Nodes.Add("", "U:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("V:\\"))
                 {
                     listBox1.Items.Add("V:\\");
-                    node2 = treeView1.Nodes.Add("", "V:\\", 1, 1);
+                    treeView1.Nodes.Add("", "V:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("W:\\"))
                 {
                     listBox1.Items.Add("W:\\");
-                    node2 = treeView1.Nodes.Add("", "W:\\", 1, 1);
+                    treeView1.Nodes.Add("", "W:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("X:\\"))
                 {
                     listBox1.Items.Add("X:\\");
-                    node2 = treeView1.Nodes.Add("", "X:\\", 1, 1);
+                    treeView1.Nodes.Add("", "X:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("Y:\\"))
                 {
                     listBox1.Items.Add("Y:\\");
-                    node2 = treeView1.Nodes.Add("", "Y:\\", 1, 1);
+                    treeView1.Nodes.Add("", "Y:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("Z:\\"))
                 {
                     listBox1.Items.Add("Z:\\");
-                    node2 = treeView1.Nodes.Add("", "Z:\\", 1, 1);
+                    treeView1.Nodes.Add("", "Z:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("A:\\"))
                 {
                     listBox1.Items.Add("A:\\");
-                    node2 = treeView1.Nodes.Add("", "A:\\", 1, 1);
+                    treeView1.Nodes.Add("", "A:\\", 1, 1);
                 }
                 if (System.IO.Directory.Exists("B:\\"))
                 {
                     listBox1.Items.Add("B:\\");
-                    node2 = treeView1.Nodes.Add("", "B:\\", 1, 1);
+                    treeView1.Nodes.Add("", "B:\\", 1, 1);
                 }
 
                 // ツリービュー上のフォルダを展開する
@@ -435,9 +434,7 @@ namespace ClassLibrary1
             DialogResult ret = folderBrowserDialog1.ShowDialog();
             if (ret == System.Windows.Forms.DialogResult.OK)
             {
-                string folderName = "";
-                TreeNode node = new TreeNode(folderName);
-                TreeNode node2 = treeView1.Nodes.Add("", folderBrowserDialog1.SelectedPath, 1, 1);
+                treeView1.Nodes.Add("", folderBrowserDialog1.SelectedPath, 1, 1);
                 listBox1.Items.Add(folderBrowserDialog1.SelectedPath);
                 data1 = "";
                 for (int i = 0; i < listBox1.Items.Count; i++)
