@@ -14,8 +14,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// One test a job of JOBS.md, then the branches those jobs rest on. Each test starts like a new
-    /// profile (HOME is a temporary folder, set by the test command) in a new working folder.
+    /// One test a job of the plug-in, then the branches those jobs rest on. Each test starts like a
+    /// new profile (HOME is a temporary folder, set by the test command) in a new working folder.
     /// </summary>
     public class JobTests : IDisposable
     {
